@@ -1,3 +1,8 @@
+public enum BounsTipsType
+{
+    Money
+}
+
 public enum JobType
 {
     None,

@@ -1,0 +1,6 @@
+namespace TelleVan.Messages
+{
+    public interface IMessage
+    {
+    }
+}
