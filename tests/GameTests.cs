@@ -130,15 +130,15 @@ public class GameTests
         Assert.Contains("获得100金币", _log.ToString());
         Assert.Null(GameObject.Find("AdDialog"));
 
-        reward = 0;
+        reward = -1;
         AdSdk.Result = 0;
         BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
-        Assert.Equal(0, reward);
+        Assert.Equal(-1, reward);
         Assert.Null(GameObject.Find("AdDialog"));
 
         AdSdk.Ready = false;
         BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
-        Assert.Equal(0, reward);
+        Assert.Equal(-1, reward);
         Assert.NotNull(GameObject.Find("AdDialog"));
         BaseDialog<AdDialog>.Instance.HideAD();
     }
