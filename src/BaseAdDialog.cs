@@ -43,7 +43,7 @@ public class BaseAdDialog<T> : BaseDialog<T> where T : new()
         // event fires.
         BaseDialog<AdDialog>.Instance.ShowAD(() =>
         {   //显示广告
-            // If no video is available, nothing else runs and the overlay stays up.
+            // If no video is available, the overlay is hidden as when the video is closed.
             if(LorroFenAdManager.Instance.HasVideo(pageType))
             {
                 Debug.Log("testvideo2");
@@ -68,6 +68,10 @@ public class BaseAdDialog<T> : BaseDialog<T> where T : new()
                 {   //关闭
                     BaseDialog<AdDialog>.Instance.HideAD();
                 });
+            }
+            else
+            {
+                BaseDialog<AdDialog>.Instance.HideAD();
             }
         });
     }

@@ -139,7 +139,6 @@ public class GameTests
         AdSdk.Ready = false;
         BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
         Assert.Equal(-1, reward);
-        Assert.NotNull(GameObject.Find("AdDialog"));
-        BaseDialog<AdDialog>.Instance.HideAD();
+        Assert.Null(GameObject.Find("AdDialog"));
     }
 }
