@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 Console.WriteLine("== Open About Us");
-BaseDialog<AboutUsDialog>.Instance.ShowByAnim();
+AboutUsDialog.Instance.ShowByAnim();
 Transform panel = GameObject.Find("AboutUsDialog").transform;
 foreach (string path in new[] { "Title/TxtTitle", "AboutQQ/TxtInfo", "AboutQQ/TxtValue", "AboutTel/TxtInfo", "AboutTel/TxtValue",
     "AboutEmail/TxtInfo", "AboutEmail/TxtValue", "TxtLorroFen", "BtnLorroFen/TxtBtn", "TxtVersion" })
@@ -20,5 +20,5 @@ foreach (string path in new[] { "AboutQQ/TxtValue", "AboutEmail/TxtValue", "Abou
 Console.WriteLine("About Us shown: " + panel.gameObject.activeSelf);
 
 Console.WriteLine("== Rewarded video for 100 coins");
-BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, reward => Console.WriteLine("Reward: " + reward));
+AboutUsDialog.Instance.ShowVideo("main", BounsTipsType.Money, 100, reward => Console.WriteLine("Reward: " + reward));
 Console.WriteLine("Ad overlay shown: " + (GameObject.Find("AdDialog") != null));

@@ -41,7 +41,7 @@ public class BaseAdDialog<T> : BaseDialog<T> where T : new()
         Debug.Log("testvideo1");
         // The ad overlay plays its in clip first; the video is requested only when that clip's
         // event fires.
-        BaseDialog<AdDialog>.Instance.ShowAD(() =>
+        AdDialog.Instance.ShowAD(() =>
         {   //显示广告
             // If no video is available, the overlay is hidden as when the video is closed.
             if(LorroFenAdManager.Instance.HasVideo(pageType))
@@ -49,29 +49,29 @@ public class BaseAdDialog<T> : BaseDialog<T> where T : new()
                 Debug.Log("testvideo2");
                 LorroFenAdManager.Instance.ShowVideo(pageType, true, (result) =>
                 {   //显示回调
-                    BaseDialog<AdDialog>.Instance.RewardAD(() =>
+                    AdDialog.Instance.RewardAD(() =>
                     {   //给予奖励
                         Debug.Log("testvideo3");
                         // The reward is granted only after the overlay's reward clip reaches its
                         // event, and before the bonus tips are shown.
                         succAtion(result);
-                        BaseDialog<GetBonusDialog>.Instance.PaddingTips(bounsTipsType, rewardCount, () =>
+                        GetBonusDialog.Instance.PaddingTips(bounsTipsType, rewardCount, () =>
                         {   //小激励刷新
                             Debug.Log("testvideo4");
                             // The overlay is hidden only after the bonus tips callback, so it
                             // stays up while the tips play.
-                            BaseDialog<AdDialog>.Instance.HideAD();
+                            AdDialog.Instance.HideAD();
                         });
                     });
                 },
                 (result) =>
                 {   //关闭
-                    BaseDialog<AdDialog>.Instance.HideAD();
+                    AdDialog.Instance.HideAD();
                 });
             }
             else
             {
-                BaseDialog<AdDialog>.Instance.HideAD();
+                AdDialog.Instance.HideAD();
             }
         });
     }

@@ -23,7 +23,7 @@ public class GameTests
 
     private static Transform OpenAboutUs()
     {
-        BaseDialog<AboutUsDialog>.Instance.ShowByAnim();
+        AboutUsDialog.Instance.ShowByAnim();
         return GameObject.Find("AboutUsDialog").transform;
     }
 
@@ -43,7 +43,7 @@ public class GameTests
     [Fact]
     public void AdOverlayRunsItsHandlesAndHides()
     {
-        AdDialog overlay = BaseDialog<AdDialog>.Instance;
+        AdDialog overlay = AdDialog.Instance;
         string steps = "";
         overlay.ShowAD(() => steps += "show ");
         overlay.RewardAD(() => steps += "reward ");
@@ -110,7 +110,7 @@ public class GameTests
     [Fact]
     public void PageAdsShowTheirAdAndHideTheBanner()
     {
-        AboutUsDialog dialog = BaseDialog<AboutUsDialog>.Instance;
+        AboutUsDialog dialog = AboutUsDialog.Instance;
         dialog.AfterShow(AboutUsDialog.AdType.Banner, "shop");
         dialog.AfterShow(AboutUsDialog.AdType.Interstitial, "shop");
         dialog.AfterShow(AboutUsDialog.AdType.Video, "shop");
@@ -125,19 +125,19 @@ public class GameTests
     {
         int reward = 0;
         AdSdk.Result = 5;
-        BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
+        AboutUsDialog.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
         Assert.Equal(5, reward);
         Assert.Contains("获得100金币", _log.ToString());
         Assert.Null(GameObject.Find("AdDialog"));
 
         reward = -1;
         AdSdk.Result = 0;
-        BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
+        AboutUsDialog.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
         Assert.Equal(-1, reward);
         Assert.Null(GameObject.Find("AdDialog"));
 
         AdSdk.Ready = false;
-        BaseDialog<AboutUsDialog>.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
+        AboutUsDialog.Instance.ShowVideo("main", BounsTipsType.Money, 100, result => reward = result);
         Assert.Equal(-1, reward);
         Assert.Null(GameObject.Find("AdDialog"));
     }
