@@ -75,8 +75,7 @@ public class AboutUsDialog : BaseAdDialog<AboutUsDialog>
 
         // The out clip fires OnAnimOutEnd at time 1.0, so closing through HideByAnim only hides
         // the panel once that point of the clip is reached.
-        AnimationEventLoader loader = AnimationEventLoader.BuildBind(_anim);
-        loader.AddAnimationEvent(_anim.GetClip(ANIM_NAME_OUT), 1.0f, OnAnimOutEnd);
+        AnimationEventLoader.BuildBind(_anim).AddAnimationEvent(_anim.GetClip(ANIM_NAME_OUT), 1.0f, OnAnimOutEnd);
     }
 
     public override void CanvasHideLogic()
